@@ -1,0 +1,57 @@
+using System;
+using System.Drawing.Drawing2D;
+using Microsoft.Win32;
+using Xunit;
+
+namespace Lanviro
+{
+    /// <summary>
+    /// One class, so that the tests that share Mono's registry and the static fields never run in parallel.
+    /// </summary>
+    public class LanviroSetupTests
+    {
+        [Fact]
+        public void GetExeDirFallsThroughCurrentUserThenLocalMachineThenCurrentDirectory()
+        {
+            try
+            {
+                Assert.Equal(Environment.CurrentDirectory, LanviroSetup.GetExeDir());
+
+                Registry.LocalMachine.CreateSubKey(LanviroSetup.regKey).SetValue("", "/opt/machine");
+                Assert.Equal("/opt/machine", LanviroSetup.GetExeDir());
+
+                RegistryKey userKey = Registry.CurrentUser.CreateSubKey(LanviroSetup.regKey);
+                userKey.SetValue("", 7);
+                Assert.Equal("/opt/machine", LanviroSetup.GetExeDir());
+
+                userKey.SetValue("", "/opt/user");
+                Assert.Equal("/opt/user", LanviroSetup.GetExeDir());
+            }
+            finally
+            {
+                Registry.CurrentUser.DeleteSubKey(LanviroSetup.regKey, false);
+                Registry.LocalMachine.DeleteSubKey(LanviroSetup.regKey, false);
+            }
+        }
+
+        [Fact]
+        public void PathsAreBuiltFromExeDir()
+        {
+            Assert.NotNull(LanviroSetup.ExeDir);
+            Assert.Equal(LanviroSetup.ExeDir + "\\setup.cnf", LanviroSetup.SetupFileName);
+            Assert.Equal(LanviroSetup.ExeDir + "\\flash\\defaultPlayList.xml", LanviroSetup.FlashCurPlayListFile);
+        }
+
+        [Theory]
+        [InlineData("Horizontal", LinearGradientMode.Horizontal)]
+        [InlineData("Vertical", LinearGradientMode.Vertical)]
+        [InlineData("ForwardDiagnal", LinearGradientMode.ForwardDiagonal)]
+        [InlineData("BackDiagnal", LinearGradientMode.BackwardDiagonal)]
+        [InlineData("vertical", LinearGradientMode.BackwardDiagonal)]
+        public void GetGradientDirectionMapsTheSetting(String direction, LinearGradientMode expected)
+        {
+            LanviroSetup.gradientDirection = direction;
+            Assert.Equal(expected, LanviroSetup.getGradientDirection());
+        }
+    }
+}
