@@ -29,8 +29,12 @@ namespace Lanviro
             }
             finally
             {
-                Registry.CurrentUser.DeleteSubKey(LanviroSetup.regKey, false);
-                Registry.LocalMachine.DeleteSubKey(LanviroSetup.regKey, false);
+                foreach (RegistryKey hive in new[] { Registry.CurrentUser, Registry.LocalMachine })
+                {
+                    // CreateSubKey also wrote the parent key, which the test removes too.
+                    hive.DeleteSubKey(LanviroSetup.regKey, false);
+                    hive.DeleteSubKey("Software\\Lanviro", false);
+                }
             }
         }
 
