@@ -45,15 +45,21 @@ namespace Lanviro
             {
                 // A missing key makes OpenSubKey return null, and the resulting exception falls
                 // through to the machine-wide key. A non-string value also falls through, via the
-                // failed cast. An existing key with no default value returns null instead.
-                regValue = (String)Registry.CurrentUser.OpenSubKey(regKey, false).GetValue("");
+                // failed cast, and so does an existing key with no default value.
+                using (RegistryKey key = Registry.CurrentUser.OpenSubKey(regKey, false))
+                {
+                    regValue = (String)key.GetValue("") ?? throw new System.Exception("No default value");
+                }
                 return regValue;
             }
             catch (System.Exception)
             {
                 try
                 {
-                    regValue = (String)Registry.LocalMachine.OpenSubKey(regKey, false).GetValue("");
+                    using (RegistryKey key = Registry.LocalMachine.OpenSubKey(regKey, false))
+                    {
+                        regValue = (String)key.GetValue("") ?? throw new System.Exception("No default value");
+                    }
                     return regValue;
                 }
                 catch (System.Exception)

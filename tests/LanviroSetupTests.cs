@@ -17,10 +17,14 @@ namespace Lanviro
             {
                 Assert.Equal(Environment.CurrentDirectory, LanviroSetup.GetExeDir());
 
-                Registry.LocalMachine.CreateSubKey(LanviroSetup.regKey).SetValue("", "/opt/machine");
+                // A key with no default value falls through as a missing key does.
+                RegistryKey machineKey = Registry.LocalMachine.CreateSubKey(LanviroSetup.regKey);
+                Assert.Equal(Environment.CurrentDirectory, LanviroSetup.GetExeDir());
+
+                machineKey.SetValue("", "/opt/machine");
+                RegistryKey userKey = Registry.CurrentUser.CreateSubKey(LanviroSetup.regKey);
                 Assert.Equal("/opt/machine", LanviroSetup.GetExeDir());
 
-                RegistryKey userKey = Registry.CurrentUser.CreateSubKey(LanviroSetup.regKey);
                 userKey.SetValue("", 7);
                 Assert.Equal("/opt/machine", LanviroSetup.GetExeDir());
 
