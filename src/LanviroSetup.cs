@@ -39,8 +39,6 @@ namespace Lanviro
        
         public static String GetExeDir()
         {
-            String regValue;
-
             try
             {
                 // A missing key makes OpenSubKey return null, and the resulting exception falls
@@ -48,9 +46,8 @@ namespace Lanviro
                 // failed cast, and so does an existing key with no default value.
                 using (RegistryKey key = Registry.CurrentUser.OpenSubKey(regKey, false))
                 {
-                    regValue = (String)key.GetValue("") ?? throw new System.Exception("No default value");
+                    return (String)key.GetValue("") ?? throw new System.Exception("No default value");
                 }
-                return regValue;
             }
             catch (System.Exception)
             {
@@ -58,15 +55,13 @@ namespace Lanviro
                 {
                     using (RegistryKey key = Registry.LocalMachine.OpenSubKey(regKey, false))
                     {
-                        regValue = (String)key.GetValue("") ?? throw new System.Exception("No default value");
+                        return (String)key.GetValue("") ?? throw new System.Exception("No default value");
                     }
-                    return regValue;
                 }
                 catch (System.Exception)
                 {
                     // The last fallback depends on the folder the process was started from.
-                    regValue = System.Environment.CurrentDirectory;
-                    return regValue;
+                    return System.Environment.CurrentDirectory;
                 }
             }
         }
